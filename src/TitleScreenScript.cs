@@ -63,6 +63,7 @@ public class TitleScreenScript : MonoBehaviour {
 	
 	void LoadGame(){
 		Dalrofen.DalrofenFile dalrofenFile = dalrofenSerializer.OpenFile("SaveData");
+		if (dalrofenFile == null) return;
 		
 		Debug.Log("Game Loaded");
 
