@@ -22,9 +22,12 @@ public abstract class SceneTest : IDisposable
         GameVariables.MaxMP = 2;
     }
 
+    /// <summary>No script may have thrown during the test.</summary>
     public void Dispose()
     {
         if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+        string thrown = string.Join("\n", Debug.errors.FindAll(e => e.Contains("Exception")));
+        Assert.True(thrown == "", thrown);
     }
 
     protected static void Press(string button)
@@ -53,5 +56,38 @@ public abstract class SceneTest : IDisposable
     protected static T Make<T>(string name) where T : MonoBehaviour, new()
     {
         return new GameObject(name).AddComponent<T>();
+    }
+
+    /// <summary>A character as its scene holds it: body, sprite, animator, collider, its own
+    /// AudioSources, and a prefab for each projectile it fires.</summary>
+    protected static T Hero<T>(string name, string tag = null) where T : MonoBehaviour, new()
+    {
+        return Parts<T>(new GameObject(name) { tag = tag ?? name });
+    }
+
+    /// <summary>An object kept out of the scene, as a prefab the scripts Instantiate.</summary>
+    protected static T Prefab<T>(string tag = "Untagged") where T : MonoBehaviour, new()
+    {
+        GameObject go = GameObject.CreatePrefab(typeof(T).Name);
+        go.tag = tag;
+        return Parts<T>(go);
+    }
+
+    static T Parts<T>(GameObject go) where T : MonoBehaviour, new()
+    {
+        go.AddComponent<Rigidbody2D>();
+        go.AddComponent<SpriteRenderer>();
+        go.AddComponent<Animator>();
+        go.AddComponent<Collider2D>();
+        T script = go.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields())
+        {
+            if (f.GetValue(script) != null) continue;
+            if (f.FieldType == typeof(AudioSource)) f.SetValue(script, go.AddComponent<AudioSource>());
+            else if (f.FieldType.IsSubclassOf(typeof(MonoBehaviour)) && f.FieldType != typeof(T))
+                f.SetValue(script, typeof(SceneTest).GetMethod(nameof(Prefab), BindingFlags.NonPublic | BindingFlags.Static)
+                    .MakeGenericMethod(f.FieldType).Invoke(null, new object[] { "Untagged" }));
+        }
+        return script;
     }
 }

@@ -27,7 +27,6 @@ public class TitleAndSaveTests : SceneTest
         GameVariables.MusytariDefeated = true;
         GameVariables.MaxHP = 7;
         TitleScreenScript title = Title();
-        Assert.Empty(Debug.errors.FindAll(e => e.Contains("Exception")));
         Tilt("Vertical", -1);
         Tilt("Vertical", -1);
         Assert.Equal(Color.blue, title.OptionThree.GetComponent<SpriteRenderer>().color);
