@@ -228,9 +228,7 @@ public class CameraController : MonoBehaviour
                 }
             }
 
-            // The name looked up here is "GymanstLura", while the HUD looks up "GymnastLura".
-            // These must match the scene object for the branch to run.
-            if (Lura != null && Lura == GameObject.Find("GymanstLura"))
+            if (Lura != null && Lura == GameObject.Find("GymnastLura"))
             {
                 if (Lura.GetComponent<SpriteRenderer>().flipX == true)
                 {

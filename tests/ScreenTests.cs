@@ -152,8 +152,8 @@ public class ScreenTests : SceneTest
         Assert.Equal(new[] { "HP: 4/4", "MP: 2/2", "HP: 3/4", "MP: 4/4" }, GUI.labels);
 
         hud.HUDEnabled = false;
-        hud.Motorboat = new GameObject("JetSki");
-        hud.Motorboat.AddComponent<JetSkiScript>().hp = 2;
+        hud.Motorboat = Hero<JetSkiScript>("JetSki").gameObject;
+        hud.Motorboat.GetComponent<JetSkiScript>().hp = 2;
         Engine.RunFrame();
         Assert.Equal(new[] { "HP: 2/3" }, GUI.labels);
 

@@ -16,6 +16,7 @@ public abstract class SceneTest : IDisposable
     {
         Application.persistentDataPath = dataPath;
         Engine.Reset("Test");
+        Debug.errors.Clear();
         foreach (FieldInfo f in typeof(GameVariables).GetFields(BindingFlags.Public | BindingFlags.Static))
             f.SetValue(null, f.FieldType == typeof(bool) ? false : Convert.ChangeType(0, f.FieldType));
         GameVariables.MaxHP = 4;
@@ -56,6 +57,26 @@ public abstract class SceneTest : IDisposable
     protected static T Make<T>(string name) where T : MonoBehaviour, new()
     {
         return new GameObject(name).AddComponent<T>();
+    }
+
+    /// <summary>A scene object known by its tag: ground, wall, hazard, spring...</summary>
+    protected static GameObject Thing(string tag, float x = 0, float y = 0)
+    {
+        GameObject go = new GameObject(tag) { tag = tag };
+        go.transform.position = new Vector3(x, y, 0);
+        go.AddComponent<Collider2D>();
+        return go;
+    }
+
+    /// <summary>Sends a collision message as the physics engine would ("Enter", "Stay" or "Exit").</summary>
+    protected static void Touch(Component who, GameObject other, string phase = "Enter")
+    {
+        who.gameObject.SendMessage("OnCollision" + phase + "2D", new Collision2D(other));
+    }
+
+    protected static string State(Component who, string name)
+    {
+        return who.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(name) ? name : "not " + name;
     }
 
     /// <summary>A character as its scene holds it: body, sprite, animator, collider, its own

@@ -109,7 +109,6 @@ namespace UnityEngine
             sceneName = scene;
             Physics2D.ignored.Clear();
             Input.Clear();
-            Debug.errors.Clear();
         }
     }
 }

@@ -151,6 +151,7 @@ namespace UnityEngine
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
         public bool CompareTag(string t) { return gameObject.CompareTag(t); }
+        public void SendMessage(string methodName) { gameObject.SendMessage(methodName, null); }
         public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 
         internal Component Copy()

@@ -45,7 +45,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        /// <summary>Stand-in's own: the errors and exceptions logged since the last Engine.Reset.</summary>
+        /// <summary>Stand-in's own: the errors and exceptions logged so far.</summary>
         public static readonly List<string> errors = new List<string>();
 
         public static void Log(object message) { Console.WriteLine(message); }
