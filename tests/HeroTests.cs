@@ -14,6 +14,17 @@ public class HeroTests : SceneTest
         Engine.RunFrame();
     }
 
+    /// <summary>Lloyd in control, Lura following him, each knowing the other.</summary>
+    static (LloydController, LuraController) Pair()
+    {
+        LloydController lloyd = Hero<LloydController>("Lloyd");
+        LuraController lura = Hero<LuraController>("Lura");
+        lloyd.Lura = lura.gameObject;
+        lura.Lloyd = lloyd.gameObject;
+        lura.owner = 1;
+        return (lloyd, lura);
+    }
+
     static void Leave(Component hero, GameObject ground)
     {
         Touch(hero, ground, "Exit");
@@ -141,11 +152,7 @@ public class HeroTests : SceneTest
     [Fact]
     public void HazardHurtsAndAtZeroControlPassesThenTheGameIsOver()
     {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
-        lloyd.Lura = lura.gameObject;
-        lura.Lloyd = lloyd.gameObject;
-        lura.owner = 1;
+        (LloydController lloyd, LuraController lura) = Pair();
         GameObject hazard = Thing("Hazard");
         Engine.RunFrame();
         Assert.True(Physics2D.GetIgnoreCollision(lura.GetComponent<Collider2D>(), lloyd.GetComponent<Collider2D>()));
@@ -175,11 +182,7 @@ public class HeroTests : SceneTest
     [Fact]
     public void PartnerFollowsSwapsWarpsAndPauses()
     {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
-        lloyd.Lura = lura.gameObject;
-        lura.Lloyd = lloyd.gameObject;
-        lura.owner = 1;
+        (LloydController lloyd, LuraController lura) = Pair();
         lura.transform.position = new Vector3(-0.5f, 0, 0);
         Engine.RunFrame();
         Touch(lura, Thing("Ground"));
