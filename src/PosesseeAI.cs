@@ -33,7 +33,7 @@ public class PosesseeAI : MonoBehaviour
 		// Negative owner values mean the pause state, so the drift stops while paused.
 		if (lloydScript.owner >= 0)
 		{
-			if (angle != 2 || angle != -2) 														// -2 equals down
+			if (angle != 2 && angle != -2) 														// -2 equals down
 			{
 				if (!sprite.flipX)
 				{

@@ -50,7 +50,7 @@ public class ShadowAI : MonoBehaviour
 
     public void HurtNoise()
     {
-
+        voiceTwo.Play();
     }
 
     /// <summary>

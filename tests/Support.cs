@@ -100,6 +100,7 @@ public abstract class SceneTest : IDisposable
         go.AddComponent<SpriteRenderer>();
         go.AddComponent<Animator>();
         go.AddComponent<Collider2D>();
+        go.AddComponent<AudioSource>();
         T script = go.AddComponent<T>();
         foreach (FieldInfo f in typeof(T).GetFields())
         {
