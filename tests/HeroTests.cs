@@ -3,17 +3,6 @@ using Xunit;
 
 public class HeroTests : SceneTest
 {
-    /// <summary>Attack goes down (its tap move plays out), is held, then let go.</summary>
-    static void Charge(Component hero, int frames)
-    {
-        Input.SetButton("Attack", true);
-        Engine.RunFrame();
-        hero.SendMessage("AlertObserver", "AnimationEnd");
-        Engine.RunFrames(frames);
-        Input.SetButton("Attack", false);
-        Engine.RunFrame();
-    }
-
     /// <summary>Lloyd in control, Lura following him, each knowing the other.</summary>
     static (LloydController, LuraController) Pair()
     {

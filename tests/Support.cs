@@ -47,6 +47,17 @@ public abstract class SceneTest : IDisposable
         Engine.RunFrame();
     }
 
+    /// <summary>Attack goes down (its tap move plays out), is held, then let go.</summary>
+    protected static void Charge(Component hero, int frames)
+    {
+        Input.SetButton("Attack", true);
+        Engine.RunFrame();
+        hero.SendMessage("AlertObserver", "AnimationEnd");
+        Engine.RunFrames(frames);
+        Input.SetButton("Attack", false);
+        Engine.RunFrame();
+    }
+
     /// <summary>Runs the frames of a running fade and returns the scene it ends in.</summary>
     protected static string FinishFade()
     {
