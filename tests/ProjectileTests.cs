@@ -14,6 +14,17 @@ public class ProjectileTests : SceneTest
 
     static float X(GameObject o) { return o.transform.position.x; }
 
+    /// <summary>Pause holds it where it is, a second Pause lets it go; returns where it was held.</summary>
+    static float PauseStops(GameObject o)
+    {
+        Press("Pause");
+        float x = X(o);
+        Engine.RunFrames(10);
+        Assert.Equal(x, X(o));
+        Press("Pause");
+        return x;
+    }
+
     [Fact]
     public void LurasBlastsFormFlyPauseDissipateAndGo()
     {
@@ -35,11 +46,7 @@ public class ProjectileTests : SceneTest
             Assert.Equal(names[i], State(blast.transform, names[i]));
             Engine.RunFrames(30);
             Assert.Equal(x - 1, X(blast), 3);
-            Press("Pause");
-            x = X(blast);
-            Engine.RunFrames(10);
-            Assert.Equal(x, X(blast));
-            Press("Pause");
+            x = PauseStops(blast);
             Assert.True(X(blast) < x);
             Touch(blast.transform, Thing(hits[i]));
             Assert.Equal(names[i] + "Dissipate", State(blast.transform, names[i] + "Dissipate"));
@@ -86,11 +93,7 @@ public class ProjectileTests : SceneTest
         float x = X(beam);
         Engine.RunFrames(60);
         Assert.Equal(x - 1, X(beam), 3);
-        Press("Pause");
-        x = X(beam);
-        Engine.RunFrames(5);
-        Assert.Equal(x, X(beam));
-        Press("Pause");
+        PauseStops(beam);
         beam.SendMessage("AnimationEnd");
         Engine.RunFrame();
         Assert.False(beam);
