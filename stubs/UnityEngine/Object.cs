@@ -74,7 +74,6 @@ namespace UnityEngine
         public Transform transform;
 
         public GameObject(string name) : this(name, true) { }
-        public GameObject() : this("New Game Object", true) { }
 
         internal GameObject(string name, bool addToScene)
         {
@@ -114,8 +113,6 @@ namespace UnityEngine
                 if (c is T found && c) return found;
             return null;
         }
-
-        public void SetActive(bool value) { activeSelf = value; }
 
         public bool CompareTag(string t) { return tag == t; }
 
