@@ -39,6 +39,7 @@ namespace UnityEngine
             GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
             GameObject clone = new GameObject(source.name + "(Clone)", false);
             clone.tag = source.tag;
+            clone.components.Clear();
             var map = new Dictionary<object, object> { { source, clone } };
             foreach (Component c in source.components)
             {
