@@ -76,17 +76,14 @@ public class EnemyTests : SceneTest
     [Fact]
     public void AnosovaHopsAtTheHeroShootsAndClearsThePark()
     {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
-        lura.owner = 1;
+        (LloydController lloyd, LuraController lura) = Heroes(0);
         AnosovaAI anosova = Hero<AnosovaAI>("Anosova", "Enemy");
-        anosova.shot = Prefab<EnemyShot>();
         anosova.Lloyd = lloyd.gameObject;
         anosova.Lura = lura.gameObject;
         anosova.ready = true;
         anosova.transform.position = new Vector3(2, 0, 0);
         Engine.RunFrame();
-        anosova.SendMessage("OnCollisionEnter2D", new Collision2D(Thing("Ground")));
+        Touch(anosova, Thing("Ground"));
         Engine.RunFrames(31);
         Assert.Equal(new Vector2(-2, 3.5f), anosova.GetComponent<Rigidbody2D>().velocity);
         Assert.True(anosova.GetComponent<SpriteRenderer>().flipX);
