@@ -93,7 +93,7 @@ public class ItemBooster : MonoBehaviour
             LuraScript.mpMax = GameVariables.MaxMP + 2;
 
             LloydScript.mp += 1;
-            LuraScript.mp += 2;
+            LuraScript.mp += 1;
 
             if (stageNum == 1) GameVariables.MountainMPUp = true;
             if (stageNum == 2) GameVariables.ResearchMPUp = true;

@@ -341,6 +341,7 @@ public class ProjectileTests : SceneTest
         Touch(mp, lura.gameObject);
         Assert.Equal(3, GameVariables.MaxMP);
         Assert.Equal(5, lura.mpMax);
+        Assert.Equal(5, lura.mp);
         Assert.Equal(3, lloyd.mpMax);
         Assert.True(GameVariables.ResearchMPUp);
         Engine.RunFrame();
