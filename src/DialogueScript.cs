@@ -419,7 +419,7 @@ public class DialogueScript : MonoBehaviour {
         	}
 
         	// Turn controls off during Cut Scenes (Turn Control back On at less than endLine number)
-        	if (Lura) {
+        	if (luraScript != null) {
             		// Clearing action and charge cancels any attack or charge shot in progress, so
             		// the animations the script plays are not overridden.
             		luraScript.action = 0;

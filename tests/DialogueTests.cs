@@ -164,6 +164,12 @@ public class DialogueTests : SceneTest
         Engine.RunFrame();
         Assert.Equal("And Norda State takes home the gold!", dia.lineText);
 
+        Engine.Reset("Gymnasium1");
+        Dialogue(13, false);
+        Hero<GymnastLuraController>("GymnastLura", "Lura");
+        Engine.RunFrame();
+        Assert.Equal(13, GameVariables.stageNum);
+
         Engine.Reset("Gymnasium3");
         GameVariables.line = 0;
         dia = Dialogue(16, false);
