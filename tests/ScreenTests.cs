@@ -150,6 +150,11 @@ public class ScreenTests : SceneTest
         hud.Lura.GetComponent<LuraController>().hp = 3;
         Engine.RunFrame();
         Assert.Equal(new[] { "HP: 4/4", "MP: 2/2", "HP: 3/4", "MP: 4/4" }, GUI.labels);
+        Object.Destroy(hud.Lloyd);
+        Object.Destroy(hud.Lura);
+        hud.Octavius.GetComponent<OctaviusController>().hp = 6;
+        Engine.RunFrames(2);
+        Assert.Equal(new[] { "HP: 6/10", "MP: 10/10" }, GUI.labels);
 
         hud.HUDEnabled = false;
         hud.Motorboat = Hero<JetSkiScript>("JetSki").gameObject;
@@ -187,7 +192,7 @@ public class ScreenTests : SceneTest
         GameVariables.language = 1;
         Engine.RunFrames(60 * 4);
         Assert.Equal("うーん。えっと、分からないな。", movie.lineText);
-        movie.videoPlayer.ReachLoopPoint();
+        Press("Jump");
         Assert.Equal("ByzantiumCastle", FinishFade());
 
         movie = Movie(2);
@@ -196,10 +201,12 @@ public class ScreenTests : SceneTest
         RectTransform roles = movie.creditsRoles.gameObject.AddComponent<RectTransform>();
         RectTransform names = movie.creditsNames.gameObject.AddComponent<RectTransform>();
         Engine.RunFrame();
-        Press("Jump");
-        Assert.Equal(2, roles.anchoredPosition.y);
-        Assert.Equal(2, names.anchoredPosition.y);
-        Engine.RunFrames(945);
+        movie.videoPlayer.ReachLoopPoint();
+        Engine.RunFrames(946);
+        Assert.Equal(946, roles.anchoredPosition.y);
+        Assert.Equal(946, names.anchoredPosition.y);
+        Assert.Null(GameObject.Find("Fader"));
+        Engine.RunFrame();
         Assert.Equal("TitleScreen", FinishFade());
     }
 
