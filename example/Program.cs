@@ -24,13 +24,14 @@ string line;
 while ((line = Console.ReadLine()) != null)
 {
     string press = line.Trim().ToLowerInvariant();
+    string button = press.Length > 0 ? char.ToUpper(press[0]) + press.Substring(1) : null;
     if (press == "up" || press == "down") Input.SetAxis("Vertical", press == "up" ? 1 : -1);
     else if (press == "left" || press == "right") Input.SetAxis("Horizontal", press == "right" ? 1 : -1);
-    else if (press.Length > 0) Input.SetButton(char.ToUpper(press[0]) + press.Substring(1), true);
+    else if (button != null) Input.SetButton(button, true);
     Engine.RunFrame();
     Input.SetAxis("Vertical", 0);
     Input.SetAxis("Horizontal", 0);
-    if (press.Length > 0) Input.SetButton(char.ToUpper(press[0]) + press.Substring(1), false);
+    if (button != null) Input.SetButton(button, false);
     Engine.RunFrame();
     for (int i = 0; i < 600 && GameObject.Find("Fader"); i++) Engine.RunFrame();
     if (SceneManager.GetActiveScene().name != "TitleScreen")

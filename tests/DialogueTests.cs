@@ -32,12 +32,7 @@ public class DialogueTests : SceneTest
         dia.CharacterFour = cast[3];
         dia.CharacterFive = cast[4];
         dia.CharacterSix = cast[5];
-        if (heroes)
-        {
-            lloyd = Hero<LloydController>("Lloyd");
-            lura = Hero<LuraController>("Lura");
-            lura.owner = 1;
-        }
+        if (heroes) (lloyd, lura) = Heroes(0);
         CameraController cam = Make<CameraController>("Main Camera");
         cam.tag = "MainCamera";
         cam.gameObject.AddComponent<Camera>();

@@ -105,16 +105,6 @@ public class EnemyTests : SceneTest
         Assert.Equal("LevelClearScreen", FinishFade());
     }
 
-    /// <summary>Lloyd in control, Lura following.</summary>
-    static (LloydController, LuraController) Heroes(float lloydX)
-    {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
-        lura.owner = 1;
-        lloyd.transform.position = new Vector3(lloydX, 0, 0);
-        return (lloyd, lura);
-    }
-
     [Fact]
     public void MusytariDashesAtTheHeroAndIsDefeated()
     {

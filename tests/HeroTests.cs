@@ -6,11 +6,9 @@ public class HeroTests : SceneTest
     /// <summary>Lloyd in control, Lura following him, each knowing the other.</summary>
     static (LloydController, LuraController) Pair()
     {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
+        (LloydController lloyd, LuraController lura) = Heroes(0);
         lloyd.Lura = lura.gameObject;
         lura.Lloyd = lloyd.gameObject;
-        lura.owner = 1;
         return (lloyd, lura);
     }
 
@@ -345,9 +343,7 @@ public class HeroTests : SceneTest
     [Fact]
     public void CameraFollowsTheHeroInControlAndMovesTheParallax()
     {
-        LloydController lloyd = Hero<LloydController>("Lloyd");
-        LuraController lura = Hero<LuraController>("Lura");
-        lura.owner = 1;
+        (LloydController lloyd, LuraController lura) = Heroes(0);
         CameraController cam = Make<CameraController>("Main Camera");
         cam.Lloyd = lloyd.gameObject;
         cam.Lura = lura.gameObject;

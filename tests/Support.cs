@@ -97,6 +97,16 @@ public abstract class SceneTest : IDisposable
         return Parts<T>(new GameObject(name) { tag = tag ?? name });
     }
 
+    /// <summary>Lloyd in control, Lura following.</summary>
+    protected static (LloydController, LuraController) Heroes(float lloydX)
+    {
+        LloydController lloyd = Hero<LloydController>("Lloyd");
+        LuraController lura = Hero<LuraController>("Lura");
+        lura.owner = 1;
+        lloyd.transform.position = new Vector3(lloydX, 0, 0);
+        return (lloyd, lura);
+    }
+
     /// <summary>An object kept out of the scene, as a prefab the scripts Instantiate.</summary>
     protected static T Prefab<T>(string tag = "Untagged") where T : MonoBehaviour, new()
     {
