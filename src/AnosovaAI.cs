@@ -46,6 +46,7 @@ public class AnosovaAI : MonoBehaviour
 			if (hp > 0)                                                        				// if hp isn't zero
 			{
 				action = 0;                                                    				// set action to Idle/Run
+				shotLimit = 4;                                                     			// reset shot limit
 				timer = 30;                                                    				// reset timer
 			}
 			else
@@ -200,7 +201,7 @@ public class AnosovaAI : MonoBehaviour
 				}
 			}
 		}
-		if (action == 1)                                                      		 	// if it's time to shoot
+		if (action == 1 && ready)                                              		 	// if it's time to shoot and not paused
 		{
 			if (timer > 0)                                                          	// if it's still in middle of timer
 			{

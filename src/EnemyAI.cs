@@ -343,8 +343,9 @@ public class EnemyAI : MonoBehaviour
 			}
 			
 			//LURA DAMAGES GORILLA
-			if (luraControl.action == 2)                                                // checks if Lura is performing an action
+			if (luraControl.action == 2 && action == 0)                                 // checks if Lura is performing an action
 			{
+				hp--;																	// will lose 1 hp
 				action = -1;															// action set to hurt
 				anim.Play("GorillaHurt");												// play hurt animation
 			}

@@ -220,9 +220,9 @@ public class JegsentAI : MonoBehaviour
                     hp--;
                 }
             }
-            // A dash keeps damaging on every contact step while the character is not yet hurt.
-            // Each hit sets the character's action to -1 and its hp never drops below 0.
-            if (action == 2){
+            // A dash damages on contact while the character is not yet hurt. Each hit sets the
+            // character's action to -1, so it counts once, and its hp never drops below 0.
+            if (action == 2 && lloydScript.action != -1){
                 lloydAnim.Play("LloydHurt");
                 if (lloydScript.hp > 0){
                     lloydScript.hp -= 1;
@@ -245,7 +245,7 @@ public class JegsentAI : MonoBehaviour
                 luraScript.runSpeed = 5f;
                 luraRB2D.velocity = new Vector3 (0, luraScript.jumpHeight * 0.5f, 0);
             }
-            if (action == 2){
+            if (action == 2 && luraScript.action != -1){
                 luraAnim.Play("LuraHurt");
                 if (luraScript.hp > 0){
                     luraScript.hp -= 1;

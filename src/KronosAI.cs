@@ -361,23 +361,30 @@ public class KronosAI : MonoBehaviour
 
         if (other.gameObject.tag == "AttackLv1")
         {
-            // Attacks are ignored during state 1 (down-stab) and while already hurt (-1).
+            // Attacks are ignored during state 1 (down-stab), while already hurt (-1) and at 0 hp,
+            // which the finishing hit needs.
             if (action == 0 || action > 1){
                 Attack = GameObject.FindWithTag("AttackLv1");
-                hp -= 1;
-                action = -1;
-                anim.Play("KronosHurt");
+                if (hp > 0)
+                {
+                    hp -= 1;
+                    action = -1;
+                    anim.Play("KronosHurt");
+                }
             }
         }
 
         if (other.gameObject.tag == "AttackLv2")
         {
             if (action == 0 || action > 1){
-                // Level-2 hits look up the AttackLv1 tag, but the damage is 2.
+                // Level-2 hits look up the AttackLv1 tag, but the damage is 2, stopping at 0.
                 Attack = GameObject.FindWithTag("AttackLv1");
-                hp -= 2;
-                action = -1;
-                anim.Play("KronosHurt");
+                if (hp > 0)
+                {
+                    hp = hp > 2 ? hp - 2 : 0;
+                    action = -1;
+                    anim.Play("KronosHurt");
+                }
             }
         }
 

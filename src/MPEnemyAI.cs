@@ -216,7 +216,9 @@ public class MPEnemyAI : MonoBehaviour
                 anim.Play("MPShoot");
 
                 //Turning Code
-                if (Lloyd && lloydScript.owner == 0)
+                if (Lloyd && lloydScript.owner == 0
+                    && Lloyd.transform.position.x > transform.position.x - range && Lloyd.transform.position.x < transform.position.x + range
+                    && Lloyd.transform.position.y > transform.position.y - range && Lloyd.transform.position.y < transform.position.y + range)
                 {
                     // The 0.1 dead zone keeps the sprite from flickering when the hero stands
                     // almost directly above or below.

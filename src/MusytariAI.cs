@@ -110,7 +110,8 @@ public class MusytariAI : MonoBehaviour
         }
 
         
-        if (action == -1)
+        // Paused owners are negative, so the knockback stops while paused.
+        if (action == -1 && owner >= 0)
         {
 
             if (sprite.flipX){
@@ -194,12 +195,12 @@ public class MusytariAI : MonoBehaviour
                 }
                 if (luraScript.owner == 0)
                 {
-                    if (Lura.transform.position.x < transform.position.x && lloydScript.action != 5)
+                    if (Lura.transform.position.x < transform.position.x && luraScript.action != 3)
                     {
                         transform.position += Vector3.left * Time.deltaTime * runSpeed;
 
                     }
-                    else {
+                    else if (luraScript.action != 3) {
                         transform.position += Vector3.right * Time.deltaTime * runSpeed;
                     }
 

@@ -281,7 +281,8 @@ public class NeptuneAI : MonoBehaviour
             }
 
         }
-        if (other.gameObject.tag == "Hazard")
+        // A boss with no hp left stays in its hurt or die state instead of escaping.
+        if (other.gameObject.tag == "Hazard" && hp > 0)
         {
             action = 1;
             anim.Play("NeptuneJump");

@@ -342,9 +342,10 @@ public class ShadowAI : MonoBehaviour
                 }
             }
 
-            // Touching Lura while her action is 2 hurts the shadow. This is checked after the
-            // block above, which never leaves her action at 2.
-            if (luraScript.action == 2)
+            // Touching Lura while her action is 2 hurts the shadow once, as the hurt state holds
+            // off the following steps. This is checked after the block above, which never leaves
+            // her action at 2.
+            if (luraScript.action == 2 && action != -1)
             {
                 hp--;
                 action = -1;

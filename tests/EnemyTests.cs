@@ -28,6 +28,12 @@ public class EnemyTests : SceneTest
         Assert.Equal(3, gorilla.hp);
         Assert.Equal("GorillaHurt", State(gorilla, "GorillaHurt"));
         gorilla.AlertObserver("AnimationEnd");
+        LuraController lura = Hero<LuraController>("Lura");
+        lura.action = 2;
+        Touch(gorilla, lura.gameObject, "Stay");
+        Touch(gorilla, lura.gameObject, "Stay");
+        Assert.Equal(2, gorilla.hp);
+        gorilla.AlertObserver("AnimationEnd");
         Touch(gorilla, Thing("AttackLv3"), "Stay");
         gorilla.AlertObserver("AnimationEnd");
         Assert.Equal("GorillaDie", State(gorilla, "GorillaDie"));
@@ -51,6 +57,7 @@ public class EnemyTests : SceneTest
     public void TurretSpotsTheHeroFiresBurstsAndDies()
     {
         LuraController lura = Hero<LuraController>("Lura");
+        Hero<LloydController>("Lloyd").transform.position = new Vector3(10, 0, 0);
         MPEnemyAI turret = Hero<MPEnemyAI>("Turret", "Enemy");
         turret.transform.position = new Vector3(2, 0, 0);
         Engine.RunFrames(10);
@@ -91,6 +98,10 @@ public class EnemyTests : SceneTest
         anosova.transform.position = new Vector3(0.1f, 0, 0);
         Engine.RunFrames(31);
         Assert.Equal(1, anosova.action);
+        Press("Pause");
+        Engine.RunFrames(15);
+        Assert.Equal(4, anosova.shotLimit);
+        Press("Pause");
         Engine.RunFrames(15);
         Assert.Equal(0, anosova.shotLimit);
         Assert.NotNull(GameObject.Find("EnemyShot(Clone)"));
@@ -108,7 +119,7 @@ public class EnemyTests : SceneTest
     [Fact]
     public void MusytariDashesAtTheHeroAndIsDefeated()
     {
-        (LloydController lloyd, _) = Heroes(1.9f);
+        (LloydController lloyd, LuraController lura) = Heroes(1.9f);
         MusytariAI musytari = Hero<MusytariAI>("Musytari", "Enemy");
         musytari.transform.position = new Vector3(2, 0, 0);
         Engine.RunFrame();
@@ -122,9 +133,22 @@ public class EnemyTests : SceneTest
         Assert.Equal(1.6f, musytari.transform.position.x, 3);
         Touch(musytari, lloyd.gameObject, "Stay");
         Assert.Equal(3, lloyd.hp);
+        lura.owner = 0;
+        lloyd.owner = 1;
+        lloyd.action = 5;
+        Engine.RunFrame();
+        Assert.Equal(1.55f, musytari.transform.position.x, 3);
+        lura.action = 3;
+        Engine.RunFrame();
+        Assert.Equal(1.55f, musytari.transform.position.x, 3);
 
         musytari.hp = 3;
         Touch(musytari, Thing("AttackLv3"));
+        Press("Pause");
+        float x = musytari.transform.position.x;
+        Engine.RunFrames(10);
+        Assert.Equal(x, musytari.transform.position.x);
+        Press("Pause");
         musytari.AnimationEnd();
         Assert.Equal("MusytariDie", State(musytari, "MusytariDie"));
         musytari.AnimationEnd();
@@ -171,7 +195,7 @@ public class EnemyTests : SceneTest
     [Fact]
     public void JegsentWakesDashesJumpsPunchesAndIsDefeated()
     {
-        (LloydController lloyd, _) = Heroes(27.48f);
+        (LloydController lloyd, LuraController lura) = Heroes(27.48f);
         JegsentAI jegsent = Hero<JegsentAI>("Jegsent", "Enemy");
         jegsent.transform.position = new Vector3(28, 0, 0);
         Engine.RunFrame();
@@ -180,8 +204,12 @@ public class EnemyTests : SceneTest
         Assert.Equal(2, jegsent.action);
         Assert.True(jegsent.GetComponent<SpriteRenderer>().flipX);
         Touch(jegsent, lloyd.gameObject, "Stay");
+        Touch(jegsent, lloyd.gameObject, "Stay");
         Assert.Equal(3, lloyd.hp);
         Assert.Equal(5, lloyd.runSpeed);
+        Touch(jegsent, lura.gameObject, "Stay");
+        Touch(jegsent, lura.gameObject, "Stay");
+        Assert.Equal(3, lura.hp);
         jegsent.SendMessage("AnimationEnd");
         lloyd.AlertObserver("AnimationEnd");
 
@@ -242,7 +270,13 @@ public class EnemyTests : SceneTest
         Assert.Equal(0.5f, kronos.transform.position.x, 3);
         kronos.AnimationEnd();
 
-        kronos.hp = 0;
+        kronos.hp = 1;
+        Touch(kronos, Thing("AttackLv2"));
+        Assert.Equal(0, kronos.hp);
+        kronos.action = 5;
+        Touch(kronos, Thing("AttackLv1"));
+        Assert.Equal(0, kronos.hp);
+        Assert.Equal(5, kronos.action);
         GameObject shot = Thing("AttackLv3");
         Touch(kronos, shot);
         Assert.Equal(-1, kronos.hp);
@@ -307,6 +341,11 @@ public class EnemyTests : SceneTest
         Assert.Equal(3, lura.hp);
         shadow.HurtNoise();
         Assert.True(shadow.voiceTwo.isPlaying);
+        shadow.AlertObserver("AnimationEnd");
+        lura.action = 2;
+        Touch(shadow, lura.gameObject, "Stay");
+        Touch(shadow, lura.gameObject, "Stay");
+        Assert.Equal(14, shadow.hp);
         shadow.AlertObserver("AnimationEnd");
 
         shadow.hp = 4;
