@@ -99,6 +99,8 @@ public class JetSkiScript : MonoBehaviour
             }
             else if(!hurt)
             {
+                // Below 0 hp the jet ski stays wrecked and the game ends once the timer runs out.
+                hp--;
 				anim.Play ("JetSkiExplode");
                 hurt = true;
                 recoveryTimer = 60;

@@ -114,9 +114,8 @@ public class LloydController : MonoBehaviour
                     action = -2f;
                     anim.Play("LloydKnockedDown");
                 }
-                // This check also runs in the same call that just set -2, so the down pose follows
-                // the knockdown without waiting for another event.
-                if (action == -2f) //next frame
+                // The end of the knockdown clip brings the down pose.
+                else if (action == -2f) //next frame
                 {
                     anim.Play("LloydDown");
                 }

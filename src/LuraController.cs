@@ -109,8 +109,9 @@ public class LuraController : MonoBehaviour
         if (message.Equals("AnimationEnd"))
         {
             // Non-negative actions (normal, firing, bracing, dashing) all return to 0 at the end
-            // of their animation; negative ones walk the hurt, down and recovering chain instead.
-            if (action >= 0)
+            // of their animation, except a blast series fired with owner 2; negative ones walk the
+            // hurt, down and recovering chain instead.
+            if (action >= 0 && !(owner == 2 && (action == 1 || action == 1.5)))
             {
                 action = 0;
                 NextAnimationReady = false;
@@ -120,7 +121,7 @@ public class LuraController : MonoBehaviour
                 charge = 0f;
                 auraFX.Stop();
                 // Hurt with HP left goes straight back to normal play; hurt at zero HP becomes
-                // down (-2), which then also plays the second down clip in the same call.
+                // down (-2), whose first clip ends in the second down clip.
                 if (action == -1f && hp > 0f)
                 {
                     action = 0f;
@@ -131,7 +132,7 @@ public class LuraController : MonoBehaviour
                     action = -2f;
                     anim.Play("LuraDown1");
                 }
-                if (action == -2f)
+                else if (action == -2f)
                 {
                     anim.Play("LuraDown2");
                 }
@@ -143,7 +144,7 @@ public class LuraController : MonoBehaviour
                 }
             }
             // Only reached when action was not reset above, so with owner 2 the blast series keeps
-            // alternating between 1 and 1.5 until MP runs out.
+            // alternating between 1 and 1.5 until MP runs out and FireBlast ends it.
             if (action == 1 || action == 1.5)
             {
                 if (owner == 2)
@@ -153,7 +154,7 @@ public class LuraController : MonoBehaviour
                     {
                         action = 1.5f;
                     }
-                    else
+                    else if (action == 1.5f)
                     {
                         action = 1;
                     }
@@ -596,6 +597,7 @@ public class LuraController : MonoBehaviour
             // Lets Lura interrupt her pause with a fresh shot.
             if (Input.GetButtonDown("Attack") && mp > 0)
             {
+                mp--;
                 action = 1;
                 Instantiate(weak, transform.position, transform.rotation);
                 if (isGrounded)

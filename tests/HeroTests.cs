@@ -134,6 +134,17 @@ public class HeroTests : SceneTest
         Input.SetButton("Attack", false);
         Assert.Equal(4, lura.action);
         Assert.Equal(3, lura.runSpeed);
+
+        lura.owner = 2;
+        lura.action = 1;
+        lura.mp = 2;
+        lura.AlertObserver("AnimationEnd");
+        Assert.Equal(1.5f, lura.action);
+        lura.AlertObserver("AnimationEnd");
+        Assert.Equal(0, lura.mp);
+        lura.AlertObserver("AnimationEnd");
+        Assert.Equal(0, lura.action);
+        Assert.Equal("LuraIdle", State(lura, "LuraIdle"));
     }
 
     [Fact]
@@ -152,6 +163,8 @@ public class HeroTests : SceneTest
 
         lloyd.hp = 1;
         Touch(lloyd, hazard, "Stay");
+        lloyd.AlertObserver("AnimationEnd");
+        Assert.Equal("LloydKnockedDown", State(lloyd, "LloydKnockedDown"));
         lloyd.AlertObserver("AnimationEnd");
         Assert.Equal("LloydDown", State(lloyd, "LloydDown"));
         Engine.RunFrame();
