@@ -1940,7 +1940,7 @@ public class DialogueScript : MonoBehaviour {
                 {
                     // This plays an Abigail clip on CharacterOne's animator.
                     chaOneAnim.Play("AbigailWalk");
-                    chaTwoSprite.flipX = false;
+                    chaOneSprite.flipX = false;
                     CharacterOne.transform.position += Vector3.left * Time.deltaTime *1f;
                 } else {
                     Destroy (CharacterOne);

@@ -42,6 +42,9 @@ public class NPCRoutines : MonoBehaviour
 
     public bool readyForScene;
 
+    //How many heroes are inside the trigger
+    int heroesInRange;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -321,6 +324,7 @@ public class NPCRoutines : MonoBehaviour
         // local is used here.
         if (trigger.gameObject.tag == "Lloyd" || trigger.gameObject.tag == "Lura")
         {
+            heroesInRange++;
             if (DialogueBox)
             {
                 DialogueScript dia = DialogueBox.GetComponent<DialogueScript>();
@@ -424,12 +428,11 @@ public class NPCRoutines : MonoBehaviour
                 //Get dialogue for the intercom moment
                 if (GameVariables.stageNum == 15)
                 {
-                    // Sets scene 10.5 and arms the NPC only once. After the scene is 10.5,
-                    // entering the range again does not arm it.
+                    // Sets scene 10.5 once; every entry into the range arms the NPC.
+                    readyForScene = true;
                     if (GameVariables.scene != 10.5f)
                     {
                         GameVariables.scene = 10.5f;
-                        readyForScene = true;
 
                         switch (ID)
                         {
@@ -446,9 +449,18 @@ public class NPCRoutines : MonoBehaviour
 
     }
 
-    //When the player gets outside the range, do not allow for the cutscene to start
-    void OnTriggerExit2D()
+    //When the last player gets outside the range, do not allow for the cutscene to start
+    void OnTriggerExit2D(Collider2D trigger)
     {
+        if (trigger.gameObject.tag == "Lloyd" || trigger.gameObject.tag == "Lura")
+        {
+            heroesInRange--;
+        }
+        if (heroesInRange > 0)
+        {
+            return;
+        }
+
         // Only an NPC whose patrol was paused on entry goes back to patrolling, so type 3 and
         // other types stay as they are.
         if (actionType == -1)

@@ -231,7 +231,10 @@ public class DialogueTests : SceneTest
         Press("Attack");
         Assert.False(dia.enabled);
 
+        npc.SendMessage("OnTriggerEnter2D", lloyd.GetComponent<Collider2D>());
         npc.SendMessage("OnTriggerEnter2D", lura.GetComponent<Collider2D>());
+        npc.SendMessage("OnTriggerExit2D", lloyd.GetComponent<Collider2D>());
+        Assert.True(npc.readyForScene);
         Press("Attack");
         Assert.Equal(18, GameVariables.line);
         Assert.True(dia.enabled);
@@ -243,5 +246,16 @@ public class DialogueTests : SceneTest
         Assert.Equal(0, GameVariables.line);
         Assert.True(npc.trigger.enabled);
         Assert.Equal(0, lloyd.owner);
+
+        npc.SendMessage("OnTriggerExit2D", lura.GetComponent<Collider2D>());
+        GameVariables.stageNum = 15;
+        npc.ID = 7;
+        npc.SendMessage("OnTriggerEnter2D", lura.GetComponent<Collider2D>());
+        npc.SendMessage("OnTriggerExit2D", lura.GetComponent<Collider2D>());
+        npc.SendMessage("OnTriggerEnter2D", lura.GetComponent<Collider2D>());
+        Press("Attack");
+        Assert.Equal(10.5f, GameVariables.scene);
+        Assert.Equal(10, GameVariables.line);
+        Assert.True(dia.enabled);
     }
 }
