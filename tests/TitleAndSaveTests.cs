@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using Dalrofen;
 using UnityEngine;
@@ -72,6 +73,8 @@ public class TitleAndSaveTests : SceneTest
     [Fact]
     public void SaveLibraryRoundTripsEveryTypeByName()
     {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         DalrofenSerializer serializer = new DalrofenSerializer();
         DalrofenFile file = serializer.CreateFile("slot");
         file.Save("i", 42);
@@ -92,6 +95,7 @@ public class TitleAndSaveTests : SceneTest
         Assert.Equal("hi there", read.LoadString("s"));
         Assert.Equal(new[] { 1, 2, 3 }, read.LoadIntArray("ia"));
         Assert.Equal(new[] { 0.5f, 1.5f }, read.LoadFloatArray("fa"));
+        CultureInfo.CurrentCulture = culture;
         Assert.Equal(new[] { false, true }, read.LoadBoolArray("ba"));
         Assert.Equal("y", read.LoadStringArray("sa")[1]);
 

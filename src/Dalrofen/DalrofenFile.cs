@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.IO;
 using System;
+using System.Globalization;
 
 namespace Dalrofen
 {
@@ -79,9 +80,11 @@ namespace Dalrofen
         {
             StreamWriter writer = new StreamWriter(path, true);
             string val = "";
+            // The elements are written with a '.' decimal point whatever the culture, so the
+            // commas between them stay separators.
             for (int i = 0; i < values.Length; i++)
             {
-                val += values[i].ToString() + (i == values.Length - 1 ? "" : ",");
+                val += values[i].ToString(CultureInfo.InvariantCulture) + (i == values.Length - 1 ? "" : ",");
             }
             writer.WriteLine(variableName + ":" + val);
             writer.Close();
@@ -158,7 +161,7 @@ namespace Dalrofen
             float[] output = new float[elements.Length];
             for (int i = 0; i < elements.Length; i++)
             {
-                float.TryParse(elements[i], out output[i]);
+                float.TryParse(elements[i], NumberStyles.Float, CultureInfo.InvariantCulture, out output[i]);
             }
             return output;
         }
@@ -188,6 +191,7 @@ namespace Dalrofen
             string nameParse = "";
             foreach (string line in lines)
             {
+                nameParse = "";
                 foreach (char c in line)
                 {
                     if (c != ':')
@@ -198,9 +202,8 @@ namespace Dalrofen
                     {
                         if (nameParse == name)
                         {
-                            // Replace removes every occurrence of "name:" in the line, not only
-                            // the leading one.
-                            return line.Replace(nameParse + ":", "");
+                            // Only the leading "name:" is cut off; the value is kept as saved.
+                            return line.Substring(nameParse.Length + 1);
                         }
                         nameParse = "";
                         break;
