@@ -89,7 +89,7 @@ public class MediumBlast : MonoBehaviour
         if (Input.GetButtonDown("Pause"))
         {
             // Pause toggles between 1 and -1 only; a blast still spawning or dissipating is not
-            // frozen.
+            // frozen, and one hit while paused dissipates at the next press.
             if (phase == 1)
             {
                 phase = -1;
@@ -98,6 +98,10 @@ public class MediumBlast : MonoBehaviour
             else if (phase == -1)
             {
                 phase = 1;
+                anim.enabled = true;
+            }
+            else if (phase == 2)
+            {
                 anim.enabled = true;
             }
         }

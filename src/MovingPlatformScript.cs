@@ -52,8 +52,8 @@ public class MovingPlatformScript : MonoBehaviour
 
         switch (type)
         {
-            // Only types 1 and 4 get a rigidbody. Other types therefore skip all the pause
-            // handling below.
+            // Only types 1 and 4 get a rigidbody, which the pause handling below freezes; types 2
+            // and 5 are paused through the paused flag alone.
             default:
                 break;
             case 1:
@@ -75,8 +75,8 @@ public class MovingPlatformScript : MonoBehaviour
     //called every frame
     void Update()
     {
-        //checking to see if the pause button has been pressed and if the platform has a rigidbody
-        if (Input.GetButtonDown("Pause") && rb2d != null)
+        //checking to see if the pause button has been pressed and if the platform has a rigidbody or moves on its own
+        if (Input.GetButtonDown("Pause") && (rb2d != null || type == 2 || type == 5))
         {
             //if it's not paused, pause it
             if (paused == false)
@@ -84,7 +84,7 @@ public class MovingPlatformScript : MonoBehaviour
                 paused = true;
 
                 //we're freezing the platform's movement in place
-                rb2d.constraints = RigidbodyConstraints2D.FreezeAll;
+                if (rb2d != null) rb2d.constraints = RigidbodyConstraints2D.FreezeAll;
             }
             //this statement says that the platform only automatically unpauses if it's not a collapsing platform
             else if(type == 4)
@@ -97,7 +97,7 @@ public class MovingPlatformScript : MonoBehaviour
             else if(type != 0)
             {
                 paused = false;
-                rb2d.constraints = RigidbodyConstraints2D.None;
+                if (rb2d != null) rb2d.constraints = RigidbodyConstraints2D.None;
             }
         }
 

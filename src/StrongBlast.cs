@@ -98,7 +98,7 @@ public class StrongBlast : MonoBehaviour
         if (Input.GetButtonDown("Pause"))
         {
             // Pause toggles only in flight or while paused; forming and dissipating blasts ignore
-            // it.
+            // it, but a blast hit while paused dissipates at the next press.
             if (phase == 1)
             {
                 phase = -1;
@@ -107,6 +107,10 @@ public class StrongBlast : MonoBehaviour
             else if (phase == -1)
             {
                 phase = 1;
+                anim.enabled = true;
+            }
+            else if (phase == 2)
+            {
                 anim.enabled = true;
             }
         }

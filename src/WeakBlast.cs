@@ -97,7 +97,8 @@ public class WeakBlast : MonoBehaviour
 
         if (Input.GetButtonDown("Pause"))
         {
-            // Forming and dissipating blasts are not affected by pause.
+            // Forming and dissipating blasts are not affected by pause; a blast hit while paused
+            // dissipates at the next press.
             if (phase == 1)
             {
                 phase = -1;
@@ -106,6 +107,10 @@ public class WeakBlast : MonoBehaviour
             else if (phase == -1)
             {
                 phase = 1;
+                anim.enabled = true;
+            }
+            else if (phase == 2)
+            {
                 anim.enabled = true;
             }
         }

@@ -293,6 +293,7 @@ public class ProjectileTests : SceneTest
         Touch(platforms[0], lura.gameObject, "Exit");
         Assert.Equal(0.1f, platforms[0].GetComponent<Rigidbody2D>().velocity.x, 3);
 
+        PauseStops(platforms[1].gameObject);
         Engine.RunFrames(60);
         Assert.InRange(platforms[1].transform.position.x, 0.9f, 1f);
         Assert.NotEqual(Quaternion.identity, platforms[1].manipulatedSprite.transform.rotation);
