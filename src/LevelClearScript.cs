@@ -182,7 +182,7 @@ public class LevelClearScript : MonoBehaviour {
 			case 7:
 				TextOne = "ジェグセントを倒したから";
 				TextTwo = "ロイドは跳ねる流星を教わりたで、";
-				TextThree = "ロイドは跳ねる流星を教わりたで、";
+				TextThree = "ロラはスーパーダッシュを教わりた！";
 				break;		
 			}
 			

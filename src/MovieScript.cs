@@ -55,15 +55,15 @@ public class MovieScript : MonoBehaviour
     void Update()
     {
         //If we press enter or the pause button, the video will skip
-        if (Input.GetButtonDown("Jump") || Input.GetButtonDown("Pause"))
+        if ((Input.GetButtonDown("Jump") || Input.GetButtonDown("Pause")) && !readyForCredits)
         {
             // Skipping calls the same handler as the natural end, so a skip and a finished video
             // lead to the same next step.
             VideoEnd(videoPlayer);
         }
-
-        //After the video has ended, roll the credits
-        if (readyForCredits)
+        //After the video has ended, roll the credits; the press that skipped the video does
+        //not skip them too
+        else if (readyForCredits)
         {
             //Change two separate transforms for the list of names
             textTransA.anchoredPosition = new Vector2(textTransA.anchoredPosition.x, textTransA.anchoredPosition.y + 1);

@@ -68,16 +68,16 @@ public class MusicListener : MonoBehaviour
             if (paused == false)
             {
                 paused = true;
-                // Pausing halves the volume instead of stopping the music. Both sources must be
-                // assigned, or this fails.
-                musicOne.volume = 0.5f;
-                musicTwo.volume = 0.5f;
+                // Pausing halves the volume instead of stopping the music; a source that is not
+                // assigned is skipped, as in Start.
+                if (musicOne != null) musicOne.volume = 0.5f;
+                if (musicTwo != null) musicTwo.volume = 0.5f;
             }
             else
             {
                 paused = false;
-                musicOne.volume = 1f;
-                musicTwo.volume = 1f;
+                if (musicOne != null) musicOne.volume = 1f;
+                if (musicTwo != null) musicTwo.volume = 1f;
             }
         }
     }
