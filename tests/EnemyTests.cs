@@ -144,11 +144,7 @@ public class EnemyTests : SceneTest
 
         musytari.hp = 3;
         Touch(musytari, Thing("AttackLv3"));
-        Press("Pause");
-        float x = musytari.transform.position.x;
-        Engine.RunFrames(10);
-        Assert.Equal(x, musytari.transform.position.x);
-        Press("Pause");
+        PauseStops(musytari.gameObject);
         musytari.AnimationEnd();
         Assert.Equal("MusytariDie", State(musytari, "MusytariDie"));
         musytari.AnimationEnd();

@@ -14,17 +14,6 @@ public class ProjectileTests : SceneTest
 
     static float X(GameObject o) { return o.transform.position.x; }
 
-    /// <summary>Pause holds it where it is, a second Pause lets it go; returns where it was held.</summary>
-    static float PauseStops(GameObject o)
-    {
-        Press("Pause");
-        float x = X(o);
-        Engine.RunFrames(10);
-        Assert.Equal(x, X(o));
-        Press("Pause");
-        return x;
-    }
-
     [Fact]
     public void LurasBlastsFormFlyPauseDissipateAndGo()
     {

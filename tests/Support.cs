@@ -39,6 +39,17 @@ public abstract class SceneTest : IDisposable
         Engine.RunFrame();
     }
 
+    /// <summary>Pause holds it where it is, a second Pause lets it go; returns where it was held.</summary>
+    protected static float PauseStops(GameObject o)
+    {
+        Press("Pause");
+        float x = o.transform.position.x;
+        Engine.RunFrames(10);
+        Assert.Equal(x, o.transform.position.x);
+        Press("Pause");
+        return x;
+    }
+
     protected static void Tilt(string axis, float value)
     {
         Input.SetAxis(axis, value);
