@@ -52,16 +52,10 @@ public class MediumBlast : MonoBehaviour
         anim = GetComponent<Animator>();
         Lura = GameObject.Find("Lura");
         Lloyd = GameObject.Find("Lloyd");
-        LuraController l = Lura.GetComponent<LuraController>();
-        SpriteRenderer lura = Lura.GetComponent<SpriteRenderer>();
-        Animator panim = Lura.GetComponent<Animator>();
-        if (Lloyd)
-        {
-            LloydController f = Lloyd.GetComponent<LloydController>();
-        }
+        SpriteRenderer luraSprite = Lura.GetComponent<SpriteRenderer>();
 
         // The blast faces the same way as Lura.
-        if (lura.flipX)
+        if (luraSprite.flipX)
         {
             sprite.flipX = true;
         }

@@ -28,15 +28,9 @@ public class PierceShot : MonoBehaviour
         Lura = GameObject.Find("Lura");
         Lloyd = GameObject.Find("Lloyd");
 
-        LuraController Luraman = Lura.GetComponent<LuraController>();
-        SpriteRenderer spraguel = Lura.GetComponent<SpriteRenderer>();
-        Animator animlu = Lura.GetComponent<Animator>();
-        if(Lloyd != null)
-        {
-            LloydController Bodien = Lloyd.GetComponent<LloydController>();
-        }
+        SpriteRenderer luraSprite = Lura.GetComponent<SpriteRenderer>();
 
-        if(spraguel.flipX == true)
+        if(luraSprite.flipX == true)
         {
             sprite.flipX = true;
         }
@@ -81,10 +75,10 @@ public class PierceShot : MonoBehaviour
         // destroyed, and on stage 12 it is always destroyed on hit.
         if (other.gameObject.CompareTag("Enemy"))
         {
-            LuraController Luraman = Lura.GetComponent<LuraController>();
-            if (Luraman.mp > 0)
+            LuraController luraScript = Lura.GetComponent<LuraController>();
+            if (luraScript.mp > 0)
             {
-                Luraman.mp--;
+                luraScript.mp--;
             }
             else
             {

@@ -14,9 +14,9 @@ public class ShieldAppear : MonoBehaviour
     {
         if(Lura != null)
         {
-            LuraController Luraman = Lura.GetComponent<LuraController>();
+            LuraController luraScript = Lura.GetComponent<LuraController>();
             // Shown only while Lura is in action 2. It stays hidden when no Lura is assigned.
-            if(Luraman.action == 2)
+            if(luraScript.action == 2)
             {
                 sprite.enabled = true;
             }

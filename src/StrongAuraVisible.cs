@@ -31,28 +31,28 @@ public class StrongAuraVisible : MonoBehaviour
     {
         if(Lura != null)
         {
-            LuraController Luraman = Lura.GetComponent<LuraController>();
+            LuraController luraScript = Lura.GetComponent<LuraController>();
             // It appears once charge passes 28 and plays the form clip only on the hidden-to-shown
             // change. It stays visible until charge is back to exactly 0.
-            if(Luraman.charge > 28 && sprite.enabled == false)
+            if(luraScript.charge > 28 && sprite.enabled == false)
             {
                 sprite.enabled = true;
                 anim.Play("StrongAuraForm");
             }
-            if (Luraman.charge == 0)
+            if (luraScript.charge == 0)
             {
                 sprite.enabled = false;
             }
         }
         else if(Lloyd != null)
         {
-            LloydController Bodien = Lloyd.GetComponent<LloydController>();
-            if (Bodien.charge > 28 && sprite.enabled == false)
+            LloydController lloydScript = Lloyd.GetComponent<LloydController>();
+            if (lloydScript.charge > 28 && sprite.enabled == false)
             {
                 sprite.enabled = true;
                 anim.Play("StrongAuraForm");
             }
-            if (Bodien.charge == 0)
+            if (lloydScript.charge == 0)
             {
                 sprite.enabled = false;
             }

@@ -21,8 +21,8 @@ public class WeakAuraVisible : MonoBehaviour
     {
         if (Lura != null)
         {
-            LuraController Luraman = Lura.GetComponent<LuraController>();
-            if (Luraman.charge > 5)
+            LuraController luraScript = Lura.GetComponent<LuraController>();
+            if (luraScript.charge > 5)
             {
                 sprite.enabled = true;
             }
@@ -33,8 +33,8 @@ public class WeakAuraVisible : MonoBehaviour
         }
         else if (Lloyd != null)
         {
-            LloydController Bodien = Lloyd.GetComponent<LloydController>();
-            if (Bodien.charge > 5)
+            LloydController lloydScript = Lloyd.GetComponent<LloydController>();
+            if (lloydScript.charge > 5)
             {
                 sprite.enabled = true;
             }

@@ -29,11 +29,11 @@ public class WeakBlast : MonoBehaviour
         if (message.Equals("AnimationEnd"))
         {
             Lura = GameObject.Find("Lura");
-            LuraController Luraman = Lura.GetComponent<LuraController>();
+            LuraController luraScript = Lura.GetComponent<LuraController>();
             if (phase == 0)
             {
                 anim.Play("WeakBlast");
-                if (Luraman.owner < 0)
+                if (luraScript.owner < 0)
                 {
                     phase = -1;
                 }
@@ -64,16 +64,10 @@ public class WeakBlast : MonoBehaviour
         Lura = GameObject.Find("Lura");
         Lloyd = GameObject.Find("Lloyd");
 
-        LuraController Luraman = Lura.GetComponent<LuraController>();
-        SpriteRenderer spraguel = Lura.GetComponent<SpriteRenderer>();
-        Animator animlu = Lura.GetComponent<Animator>();
-        if (Lloyd != null)
-        {
-            LloydController Bodien = Lloyd.GetComponent<LloydController>();
-        }
+        SpriteRenderer luraSprite = Lura.GetComponent<SpriteRenderer>();
 
         // Direction is taken from Lura's facing once, at spawn.
-        if (spraguel.flipX == true)
+        if (luraSprite.flipX == true)
         {
             sprite.flipX = true;
         }
