@@ -19,11 +19,11 @@ public class BladeBeam :MonoBehaviour {
 			Source = GameObject.Find ("Octavius");
 		}
 		Lura=GameObject.Find("Lura");
-		SpriteRenderer s = Source.GetComponent<SpriteRenderer> ();
-		if (!s.flipX) {
+		SpriteRenderer sourceSprite = Source.GetComponent<SpriteRenderer> ();
+		if (!sourceSprite.flipX) {
 			sprite.flipX = false;
 		}
-		if (s.flipX) {
+		if (sourceSprite.flipX) {
 			sprite.flipX = true;
 		}
 	}

@@ -189,18 +189,18 @@ public class LloydController : MonoBehaviour
             // the partner blocks the hand-over. With no living partner the game ends.
             if (hp == 0f && Lura)
             {
-                LuraController k = Lura.GetComponent<LuraController>();
-                if(k.hp > 0f)
+                LuraController luraScript = Lura.GetComponent<LuraController>();
+                if(luraScript.hp > 0f)
                 {
-                    if(k.owner > -1 && k.owner != 2)
+                    if(luraScript.owner > -1 && luraScript.owner != 2)
                     {
                         owner = 1;
-                        k.owner = 0;
+                        luraScript.owner = 0;
                     }
-                    else if(k.owner != 2)
+                    else if(luraScript.owner != 2)
                     {
                         owner = -2f;
-                        k.owner = -1;
+                        luraScript.owner = -1;
                     }
                 }
                 else
@@ -576,8 +576,8 @@ public class LloydController : MonoBehaviour
         // idle within a slightly smaller gap.
         if (action == 0 && owner == 1 && Lura) //CPU
         {
-            LuraController k = Lura.GetComponent<LuraController>();
-            if(transform.position.x < k.transform.position.x - 0.31f && !RightWallPresent)
+            LuraController luraScript = Lura.GetComponent<LuraController>();
+            if(transform.position.x < luraScript.transform.position.x - 0.31f && !RightWallPresent)
             {
                 transform.position += Vector3.right * Time.deltaTime * runSpeed;
                 sprite.flipX = false;
@@ -586,7 +586,7 @@ public class LloydController : MonoBehaviour
                     anim.Play("LloydRun");
                 }
             }
-            if (transform.position.x > k.transform.position.x + 0.31f && !LeftWallPresent)
+            if (transform.position.x > luraScript.transform.position.x + 0.31f && !LeftWallPresent)
             {
                 transform.position += Vector3.left * Time.deltaTime * runSpeed;
                 sprite.flipX = true;
@@ -597,12 +597,12 @@ public class LloydController : MonoBehaviour
             }
             // This idle check still reads the player's stick, so the CPU only idles here while the
             // stick is at rest.
-            if ((transform.position.x > k.transform.position.x - 0.31f && transform.position.x < k.transform.position.x + 0.31f)
+            if ((transform.position.x > luraScript.transform.position.x - 0.31f && transform.position.x < luraScript.transform.position.x + 0.31f)
                 && (Input.GetAxis("Horizontal") == 0 && isGrounded))
             {
                 anim.Play("LloydIdle");
             }
-            if(transform.position.x >= k.transform.position.x - 0.29f && transform.position.x <= k.transform.position.x + 0.29f)
+            if(transform.position.x >= luraScript.transform.position.x - 0.29f && transform.position.x <= luraScript.transform.position.x + 0.29f)
             {
                 if (isGrounded)
                 {
@@ -611,7 +611,7 @@ public class LloydController : MonoBehaviour
             }
             // A partner more than 0.35 higher makes it jump on the ground, or wall jump in the
             // air.
-            if (transform.position.y < k.transform.position.y - 0.35f)
+            if (transform.position.y < luraScript.transform.position.y - 0.35f)
             {
                 if (isGrounded)
                 {
@@ -638,7 +638,7 @@ public class LloydController : MonoBehaviour
             {
                 if (isGrounded)
                 {
-                    if ((transform.position.x < k.transform.position.x - 0.31f || transform.position.x > k.transform.position.x + 0.31f))
+                    if ((transform.position.x < luraScript.transform.position.x - 0.31f || transform.position.x > luraScript.transform.position.x + 0.31f))
                     {
                         rb2d.velocity = new Vector3(0, jumpHeight, 0);
                     }
@@ -647,15 +647,15 @@ public class LloydController : MonoBehaviour
         }
         if((Input.GetButtonDown("Bumper1") || Input.GetButtonDown("Bumper2")) && Lura) //Swap to the other character
         {
-            LuraController k = Lura.GetComponent<LuraController>();
+            LuraController luraScript = Lura.GetComponent<LuraController>();
             // Bringing the partner back costs her one hp and only happens when she is further than
             // range away, e.g. 1.75 units by default.
-            if(owner == 0 && k.hp > 0f)
+            if(owner == 0 && luraScript.hp > 0f)
             {
                 if (Lura.transform.position.x < transform.position.x - range || Lura.transform.position.x > transform.position.x + range)
                 {
                     Lura.transform.position = transform.position;
-                    k.hp--;
+                    luraScript.hp--;
                 }
             }
         }

@@ -238,22 +238,22 @@ public class LuraController : MonoBehaviour
         }
         if (Input.GetButtonDown("Switch") && Lloyd)
         {
-            LloydController l = Lloyd.GetComponent<LloydController>();
+            LloydController lloydScript = Lloyd.GetComponent<LloydController>();
             // Swapping needs both characters alive; a paused (negative) or autonomous owner never
             // matches either branch.
-            if (l.hp > 0f && hp > 0f)
+            if (lloydScript.hp > 0f && hp > 0f)
             {
                 if (owner == 0f)
                 {
                     owner = 1f;
                     action = 0f;
-                    l.owner = 0f;
+                    lloydScript.owner = 0f;
                 }
                 else if (owner == 1f)
                 {
                     owner = 0f;
-                    l.owner = 1f;
-                    l.action = 0f;
+                    lloydScript.owner = 1f;
+                    lloydScript.action = 0f;
                 }
             }
         }
@@ -280,20 +280,20 @@ public class LuraController : MonoBehaviour
             // moves to the paused follow and paused player states so unpausing keeps the swap.
             if (hp == 0f && Lloyd)
             {
-                LloydController l = Lloyd.GetComponent<LloydController>();
-                if (l.hp > 0f)
+                LloydController lloydScript = Lloyd.GetComponent<LloydController>();
+                if (lloydScript.hp > 0f)
                 {
-                    if (l.owner > -1f && l.owner != 2f)
+                    if (lloydScript.owner > -1f && lloydScript.owner != 2f)
                     {
                         owner = 1f;
-                        l.owner = 0f;
+                        lloydScript.owner = 0f;
                     }
                     else
                     {
-                        if (l.owner != 2f)
+                        if (lloydScript.owner != 2f)
                         {
                             owner = -2f;
-                            l.owner = -1f;
+                            lloydScript.owner = -1f;
                         }
                     }
                 }
@@ -572,14 +572,14 @@ public class LuraController : MonoBehaviour
 
             if (Input.GetButtonDown("Guard") && owner == 1 && Lloyd)
             {
-                LloydController l = Lloyd.GetComponent<LloydController>();
+                LloydController lloydScript = Lloyd.GetComponent<LloydController>();
                 // When following, a Guard press dashes toward Lloyd if he is more than 0.6 away;
                 // otherwise the dash keeps the current facing.
-                if (transform.position.x < l.transform.position.x - 0.6 && !RightWallPresent)
+                if (transform.position.x < lloydScript.transform.position.x - 0.6 && !RightWallPresent)
                 {
                     sprite.flipX = false;
                 }
-                if (transform.position.x > l.transform.position.x + 0.6 && !LeftWallPresent)
+                if (transform.position.x > lloydScript.transform.position.x + 0.6 && !LeftWallPresent)
                 {
                     sprite.flipX = true;
                 }
@@ -619,9 +619,9 @@ public class LuraController : MonoBehaviour
         // Lura follows Lloyd.
         if (action == 0f && owner == 1 && Lloyd)
         {
-            LloydController l = Lloyd.GetComponent<LloydController>();
+            LloydController lloydScript = Lloyd.GetComponent<LloydController>();
             // Lura runs to Lloyd's location until within a range.
-            if (transform.position.x < l.transform.position.x - 0.31 && !RightWallPresent)
+            if (transform.position.x < lloydScript.transform.position.x - 0.31 && !RightWallPresent)
             {
                 transform.position += Vector3.right * Time.deltaTime * runSpeed;
                 sprite.flipX = false;
@@ -632,7 +632,7 @@ public class LuraController : MonoBehaviour
                 }
             }
 
-            if (transform.position.x > l.transform.position.x + 0.31 && !LeftWallPresent)
+            if (transform.position.x > lloydScript.transform.position.x + 0.31 && !LeftWallPresent)
             {
                 transform.position += Vector3.left * Time.deltaTime * runSpeed;
                 sprite.flipX = true;
@@ -645,7 +645,7 @@ public class LuraController : MonoBehaviour
 
             // When Lura is too far away from Lloyd, she dashes to him.
             // In mid-air the AmusementParkCleared skill is used to close the distance.
-            if (transform.position.x < l.transform.position.x - 0.6 && !RightWallPresent)
+            if (transform.position.x < lloydScript.transform.position.x - 0.6 && !RightWallPresent)
             {
                 sprite.flipX = false;
                 if (isGrounded)
@@ -661,7 +661,7 @@ public class LuraController : MonoBehaviour
                 }
             }
 
-            if (transform.position.x > l.transform.position.x + 0.6 && !LeftWallPresent)
+            if (transform.position.x > lloydScript.transform.position.x + 0.6 && !LeftWallPresent)
             {
                 sprite.flipX = true;
                 if (isGrounded)
@@ -677,7 +677,7 @@ public class LuraController : MonoBehaviour
                 }
             }
 
-            if (transform.position.x > l.transform.position.x - 0.31 && transform.position.x < l.transform.position.x + 0.31 && Input.GetAxis("Horizontal") == 0 && isGrounded)
+            if (transform.position.x > lloydScript.transform.position.x - 0.31 && transform.position.x < lloydScript.transform.position.x + 0.31 && Input.GetAxis("Horizontal") == 0 && isGrounded)
             {
                 // Stand.
                 anim.Play("LuraIdle");
@@ -685,13 +685,13 @@ public class LuraController : MonoBehaviour
 
             // This 0.29 band sits inside the 0.31 band above but ignores player input, so a
             // follower standing near Lloyd always idles.
-            if (transform.position.x >= l.transform.position.x - 0.29 && transform.position.x <= l.transform.position.x + 0.29 && isGrounded)
+            if (transform.position.x >= lloydScript.transform.position.x - 0.29 && transform.position.x <= lloydScript.transform.position.x + 0.29 && isGrounded)
             {
                 anim.Play("LuraIdle");
             }
 
             // These make Lura jump to keep up with Lloyd and to get past walls.
-            if (transform.position.y < l.transform.position.y - 0.35 && isGrounded)
+            if (transform.position.y < lloydScript.transform.position.y - 0.35 && isGrounded)
             {
                 rb2d.velocity = new Vector3(0, jumpHeight, 0);
             }
@@ -700,7 +700,7 @@ public class LuraController : MonoBehaviour
             {
                 if (isGrounded)
                 {
-                    if (transform.position.x < l.transform.position.x - 0.31 || transform.position.x > l.transform.position.x + 0.31)
+                    if (transform.position.x < lloydScript.transform.position.x - 0.31 || transform.position.x > lloydScript.transform.position.x + 0.31)
                     {
                         rb2d.velocity = new Vector3(0, jumpHeight, 0);
                     }
@@ -708,7 +708,7 @@ public class LuraController : MonoBehaviour
             }
 
             // Lura braces when Lloyd's action is 5.
-            if (l.action == 5f)
+            if (lloydScript.action == 5f)
             {
                 action = 2;
                 anim.Play("LuraSpell");
@@ -718,16 +718,16 @@ public class LuraController : MonoBehaviour
         // Lloyd can be moved to Lura's location at the cost of one HP.
         if ((Input.GetButtonDown("Bumper1") || Input.GetButtonDown("Bumper2")) && Lloyd)
         {
-            LloydController l = Lloyd.GetComponent<LloydController>();
+            LloydController lloydScript = Lloyd.GetComponent<LloydController>();
             // Only while Lura is player-controlled and Lloyd is alive, and only if he is more than
             // range (1.75) away horizontally; each warp costs him one HP and can bring it to 0.
-            if (owner == 0f && l.hp > 0)
+            if (owner == 0f && lloydScript.hp > 0)
             {
                 if (Lloyd.transform.position.x < transform.position.x - range || Lloyd.transform.position.x > transform.position.x + range)
                 {
                     // This helps in case Lloyd becomes stuck another way.
                     Lloyd.transform.position = transform.position;
-                    l.hp--;
+                    lloydScript.hp--;
                 }
             }
         }

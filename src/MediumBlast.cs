@@ -18,13 +18,13 @@ public class MediumBlast : MonoBehaviour
         {
             // It's ugly, but it works.
             Lura = GameObject.Find("Lura");
-            LuraController l = Lura.GetComponent<LuraController>();
+            LuraController luraScript = Lura.GetComponent<LuraController>();
             // The spawn animation ends before travel starts: phase 0 becomes 1 (moving) or -1
             // (frozen) when Lura is paused at that moment.
             if (phase == 0)
             {
                 anim.Play("MediumBlast");
-                if (l.owner < 0)
+                if (luraScript.owner < 0)
                 {
                     phase = -1;
                 }
