@@ -574,13 +574,13 @@ public class DialogueScript : MonoBehaviour {
         }
 
         // Declared outside the branch, and only assigned and used inside scene 1.
-        OctaviusController oSript;
+        OctaviusController oScript;
         // Opening Scene (Gigolopolis)
         if (GameVariables.scene == 1f)
         {
             // CharacterOne must carry an OctaviusController in this scene. Stage -1 sets scene to
             // 1 without a null check.
-            oSript = CharacterOne.GetComponent<OctaviusController>();
+            oScript = CharacterOne.GetComponent<OctaviusController>();
             switch(GameVariables.line)
             {
             // Line 0 is bumped to 1 so the first spoken line always gets a portrait.
@@ -618,11 +618,11 @@ public class DialogueScript : MonoBehaviour {
             // First Dialogue with Octavius
             if (GameVariables.line == 9) {
                 // Once Octavius leaves he turns over controls
-                if (oSript.owner == 1)
+                if (oScript.owner == 1)
                 {
                     enabled = false;
                     ready = false;
-                    oSript.owner = 0;
+                    oScript.owner = 0;
                     hudScript.HUDEnabled = true;
                     if (CharacterThree != null)
                     {
@@ -640,7 +640,7 @@ public class DialogueScript : MonoBehaviour {
                     GameVariables.line = 10;
                     enabled = true;
                     ready = true;
-                    oSript.owner = 2;
+                    oScript.owner = 2;
                     hudScript.HUDEnabled = false;
                     // Personalized Dialogue With Octavius
 			switch (GameVariables.language) {
@@ -1680,7 +1680,7 @@ public class DialogueScript : MonoBehaviour {
         if (GameVariables.scene == 6f)
         {
             // Fetched every frame because chaOneSprite may not be set on this stage.
-            SpriteRenderer cOneSprte = CharacterOne.GetComponent<SpriteRenderer>();
+            SpriteRenderer cOneSprite = CharacterOne.GetComponent<SpriteRenderer>();
             switch (GameVariables.line)
             {
             case 1:
@@ -1697,7 +1697,7 @@ public class DialogueScript : MonoBehaviour {
                 break;
             case 6:
                 chaID = 1;
-                cOneSprte.enabled = true;
+                cOneSprite.enabled = true;
                 break;
             case 7:
                 chaID = 2;
@@ -1715,7 +1715,7 @@ public class DialogueScript : MonoBehaviour {
                 chaID = 2;
                 break;
             case 22:
-                cOneSprte.enabled = false;
+                cOneSprite.enabled = false;
                 chaID = 1;
                 ready = false;
                 break;
@@ -2345,7 +2345,7 @@ public class DialogueScript : MonoBehaviour {
         if (GameVariables.scene == 13f) {
             // Scene 13 needs OctaviusController on CharacterOne and ScholzAI on CharacterTwo. Both
             // are fetched every frame.
-            OctaviusController oSScript = CharacterOne.GetComponent<OctaviusController>();
+            OctaviusController octaviusScript = CharacterOne.GetComponent<OctaviusController>();
             ScholzAI sScript = CharacterTwo.GetComponent<ScholzAI>();
             // Set every frame, so the captivity ending is armed even if the scene is abandoned.
             GameVariables.HostagesRescued = true;
@@ -2515,7 +2515,7 @@ public class DialogueScript : MonoBehaviour {
                 {
                     cameraScript.Lura = null;
                     sScript.ready = true; //removes player control
-                    oSScript.owner = 0; // Releases Controls to player
+                    octaviusScript.owner = 0; // Releases Controls to player
                     enabled = false;
                     hudScript.HUDEnabled = true;
                     hudScript.Lloyd = null;
@@ -2533,7 +2533,7 @@ public class DialogueScript : MonoBehaviour {
                 sScript.ready = false;
                 chaTwoAnim.Play("ScholzIdle");
                 chaOneSprite.flipX = true;
-                oSScript.owner = 2; //taks controls again back to player
+                octaviusScript.owner = 2; //taks controls again back to player
                 enabled = true;
                 ready = true;
                 hudScript.HUDEnabled = false;
@@ -3286,7 +3286,7 @@ public class DialogueScript : MonoBehaviour {
 
         if (GameVariables.scene == 21.1f)
         {
-            OctaviusController oSScript = CharacterOne.GetComponent<OctaviusController>();
+            OctaviusController octaviusScript = CharacterOne.GetComponent<OctaviusController>();
             switch(GameVariables.line)
             {
             case 1:
@@ -3332,7 +3332,7 @@ public class DialogueScript : MonoBehaviour {
                 chaOneSprite.flipX = false;
                 cameraScript.Lura = GameObject.Find ("Gabriel");
                 hudScript.HUDEnabled = false;
-                oSScript.owner = 2;
+                octaviusScript.owner = 2;
                 CharacterThree.transform.position += Vector3.up * Time.deltaTime * 5;
                 if (CharacterThree.transform.position.y > 7.31f)
                 {
