@@ -58,7 +58,7 @@ public class GymnastLuraController : MonoBehaviour
     /// Bands: under 1 minute gives 45 or 50 (under 30 s), 1 minute gives 30, 2 or more gives 15;
     /// e.g. 1:10 adds 30.
     /// </summary>
-    private void TimeBonusCalcuation()
+    private void TimeBonusCalculation()
     {
         if (minuteTime == 0)
         {
@@ -126,7 +126,7 @@ public class GymnastLuraController : MonoBehaviour
         if (transform.position.x > FinishLineX && owner == 0)
         {
             owner = 2;
-            TimeBonusCalcuation();
+            TimeBonusCalculation();
         }
         if (action == 0 && owner == 0)
         {
