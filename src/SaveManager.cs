@@ -41,11 +41,9 @@ public class SaveManager : MonoBehaviour
         DalrofenFile readFile = dalrofenSerializer.OpenFile("SaveData");
 
         // Argument order must match the Data constructor: level first, then XP.
-        Data loadedData = new Data(
+        return new Data(
             readFile.LoadInt("currentLevel"),
             readFile.LoadFloat("playerXP"));
-
-        return loadedData;
     }
 }
 

@@ -133,7 +133,7 @@ namespace Dalrofen
 
         public bool LoadBool(string variableName)
         {
-            return !GetVariable(variableName).Trim().Equals("True") ? false : true;
+            return GetVariable(variableName).Trim().Equals("True");
             
         }
 
@@ -172,7 +172,7 @@ namespace Dalrofen
             bool[] output = new bool[elements.Length];
             for (int i = 0; i < elements.Length; i++)
             {
-                output[i] = elements[i].Trim().Equals("True") ? true : false;
+                output[i] = elements[i].Trim().Equals("True");
             }
             return output;
         }
