@@ -106,6 +106,13 @@ public class MPEnemyAI : MonoBehaviour
 
     }
     // Update is called once per frame
+    // A hero is in range when it stands within range of the turret on both axes.
+    bool InRange(GameObject hero)
+    {
+        return hero.transform.position.x > transform.position.x - range && hero.transform.position.x < transform.position.x + range
+            && hero.transform.position.y > transform.position.y - range && hero.transform.position.y < transform.position.y + range;
+    }
+
     void Update()
     {
         //Ignore collisions on Blood Spawn
@@ -170,16 +177,12 @@ public class MPEnemyAI : MonoBehaviour
             // Lloyd or Lura take precedence; Octavius is only checked when neither exists.
             if (Lloyd || Lura)
             {
-                if ((Lloyd && Lloyd.transform.position.x > transform.position.x - range && Lloyd.transform.position.x < transform.position.x + range
-                    && Lloyd.transform.position.y > transform.position.y - range && Lloyd.transform.position.y < transform.position.y + range
-                    && lloydScript.owner == 0))
+                if (Lloyd && InRange(Lloyd) && lloydScript.owner == 0)
                 {
                     aware = true;
 
                 }
-                else if ((Lura && Lura.transform.position.x > transform.position.x - range && Lura.transform.position.x < transform.position.x + range
-                    && Lura.transform.position.y > transform.position.y - range && Lura.transform.position.y < transform.position.y + range
-                    && luraScript.owner == 0))
+                else if (Lura && InRange(Lura) && luraScript.owner == 0)
                 {
                     aware = true;
 
@@ -192,8 +195,7 @@ public class MPEnemyAI : MonoBehaviour
                 }
             }
             else if(Octavius) {
-                if (Octavius.transform.position.x > transform.position.x - range && Octavius.transform.position.x < transform.position.x + range
-                    && Octavius.transform.position.y > transform.position.y - range && Octavius.transform.position.y < transform.position.y + range)
+                if (InRange(Octavius))
                 {
 
                     aware = true;
@@ -216,9 +218,7 @@ public class MPEnemyAI : MonoBehaviour
                 anim.Play("MPShoot");
 
                 //Turning Code
-                if (Lloyd && lloydScript.owner == 0
-                    && Lloyd.transform.position.x > transform.position.x - range && Lloyd.transform.position.x < transform.position.x + range
-                    && Lloyd.transform.position.y > transform.position.y - range && Lloyd.transform.position.y < transform.position.y + range)
+                if (Lloyd && lloydScript.owner == 0 && InRange(Lloyd))
                 {
                     // The 0.1 dead zone keeps the sprite from flickering when the hero stands
                     // almost directly above or below.

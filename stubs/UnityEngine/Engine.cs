@@ -51,15 +51,15 @@ namespace UnityEngine
             GUI.BeginFrame();
             List<MonoBehaviour> live = Live();
             foreach (MonoBehaviour mb in live)
-                if (!mb.started && ((Behaviour)mb).enabled && mb)
+                if (!mb.started && mb.enabled && mb)
                 {
                     mb.started = true;
                     Send(mb, "Start", null);
                 }
             foreach (MonoBehaviour mb in live)
-                if (mb.started && ((Behaviour)mb).enabled && mb) Send(mb, "Update", null);
+                if (mb.started && mb.enabled && mb) Send(mb, "Update", null);
             foreach (MonoBehaviour mb in Live())
-                if (mb.started && ((Behaviour)mb).enabled) Send(mb, "OnGUI", null);
+                if (mb.started && mb.enabled) Send(mb, "OnGUI", null);
             inFrame = false;
             EndFrame();
             Input.EndFrame();
